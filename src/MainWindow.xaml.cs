@@ -30,7 +30,7 @@ namespace RadControlsWpfApp1
 
             // Add handlers for the DropInfo and DropQuery events
             RadDragAndDropManager.AddDropInfoHandler(DropTarget, OnDropInfo);
-            RadDragAndDropManager.AddDropQueryHandler(DropTarget, OnDragQuery);
+            RadDragAndDropManager.AddDropQueryHandler(DropTarget, OnDropQuery);
         }
         
         // The DropInfo handler
@@ -45,7 +45,7 @@ namespace RadControlsWpfApp1
         }
 
         // The DropQuery handler
-        private void OnDragQuery(object sender, DragDropQueryEventArgs args)
+        private void OnDropQuery(object sender, DragDropQueryEventArgs args)
         {
             // Indicate drag and drop operation is allowed
             args.QueryResult = true;
