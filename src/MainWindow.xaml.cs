@@ -1,9 +1,5 @@
 using System.Collections.Generic;
 using System.Windows;
-using System.Windows.Documents;
-using Telerik.Windows.Controls;
-using System.Windows.Media.Animation;
-using Telerik.Windows.Controls.GridView;
 using Telerik.Windows.Controls.DragDrop;
 
 namespace RadControlsWpfApp1
