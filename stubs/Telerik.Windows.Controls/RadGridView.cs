@@ -6,17 +6,10 @@ using System.Windows.Markup;
 
 namespace Telerik.Windows.Controls
 {
-    public class RadGridView : GridView.GridViewControl
-    {
-    }
-}
-
-namespace Telerik.Windows.Controls.GridView
-{
     // A column for each public property of the items, a row for each item and no new-item row
-    public class GridViewControl : DataGrid
+    public class RadGridView : DataGrid
     {
-        public GridViewControl()
+        public RadGridView()
         {
             CanUserAddRows = false;
         }
